@@ -33,7 +33,7 @@ namespace eyeJamz
 					// several match; the header calls the parent top-level, but any nesting depth
 					// is searched.
 					if ( xmlList[ x ].ParentNode.Name == parentNode )
-						return xmlList[ x ].InnerText.ToString( );
+						return xmlList[ x ].InnerText;
 				}
 
 				// A missing node or a load failure still returns a string, so callers cannot tell
