@@ -20,7 +20,7 @@ namespace eyeJamz
 		{
 			try
 			{
-				System.Xml.XmlDocument xmlDoc = new XmlDocument( );
+				XmlDocument xmlDoc = new XmlDocument( );
 				// With no resolver, external entities and DTDs referenced by the file are not
 				// fetched while loading.
 				xmlDoc.XmlResolver = null;
@@ -62,7 +62,7 @@ namespace eyeJamz
 		{
 			try
 			{
-				System.Xml.XmlDocument xmlDoc = new XmlDocument( );
+				XmlDocument xmlDoc = new XmlDocument( );
 				xmlDoc.XmlResolver = null;
 				xmlDoc.Load( xmlFile );
 
